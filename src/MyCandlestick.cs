@@ -48,9 +48,12 @@ namespace wpf_650589_CandleStickColor
             var high = 1 - (Math.Max(value.Open, value.Close) - value.Low) / range;
             var lineLength = low - high;
             // An Open equal to Close would give a zero-height body; it is then stretched to the
-            // full height.
+            // full height, from the top, so it stays inside the shape.
             if (lineLength <= 0)
+            {
+                high = 0;
                 lineLength = 1;
+            }
 
             // The half-pixel offsets and integer truncation place one-pixel strokes on pixel
             // centres so they render sharp.
