@@ -34,9 +34,9 @@ namespace wpf_650589_CandleStickColor
         {
             var geometry = new PathGeometry();
             OhlcDataPoint value = this.DataContext as OhlcDataPoint;
-            // Requires the point's DataItem to be a StockData; any other item makes Stock null and
+            // Requires the point's DataItem to be a StockData; any other item makes stock null and
             // the marker line throws.
-            StockData Stock = (value as DataPoint).DataItem as StockData; //Accept Chart Object.
+            StockData stock = (value as DataPoint).DataItem as StockData; //Accept Chart Object.
             var range = value.High - value.Low;
             
             // A flat candle (High equal to Low) would divide by zero, so the range is forced to 1.
@@ -60,10 +60,10 @@ namespace wpf_650589_CandleStickColor
             var coreRectangle = new RectangleGeometry(new Rect(0.5, (int)(high * size.Height) + 0.5, (int)size.Width, (int)(lineLength * size.Height)));
             geometry.AddGeometry(coreRectangle);
 
-            var ParametricLineTop = new LineGeometry();
-            ParametricLineTop.StartPoint = new Point((int)(size.Width / 2) + 0.5, 0);
-            ParametricLineTop.EndPoint = new Point((int)(size.Width / 2) + 0.5, coreRectangle.Bounds.Y);
-            geometry.AddGeometry(ParametricLineTop);
+            var topWick = new LineGeometry();
+            topWick.StartPoint = new Point((int)(size.Width / 2) + 0.5, 0);
+            topWick.EndPoint = new Point((int)(size.Width / 2) + 0.5, coreRectangle.Bounds.Y);
+            geometry.AddGeometry(topWick);
 
             var topLine = new LineGeometry();
             topLine.StartPoint = new Point((int)(size.Width / 4) + 0.5, 0.5);
@@ -82,12 +82,12 @@ namespace wpf_650589_CandleStickColor
 
             // Marker height from ParametricLine on the same scale; with Low 1.2, High 5.2, value
             // 3.3 and height 100 it sits at 47.
-            var M_CV = (int)(size.Height * (1 - (Stock.ParametricLine - value.Low) / range));
+            var markerY = (int)(size.Height * (1 - (stock.ParametricLine - value.Low) / range));
 
-            var timeLine = new LineGeometry();
-            timeLine.StartPoint = new Point(0, M_CV + 0.5);
-            timeLine.EndPoint = new Point(size.Width, M_CV + 0.5);
-            geometry.AddGeometry(timeLine);
+            var markerLine = new LineGeometry();
+            markerLine.StartPoint = new Point(0, markerY + 0.5);
+            markerLine.EndPoint = new Point(size.Width, markerY + 0.5);
+            geometry.AddGeometry(markerLine);
 
             this.definingGeometry = geometry;
         }
