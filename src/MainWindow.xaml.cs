@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
-using Telerik.Charting;
-using System.Windows.Media.Animation;
 
 namespace wpf_650589_CandleStickColor
 {

@@ -1,10 +1,8 @@
 using System;
-using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using Telerik.Charting;
-using Telerik.Windows.Controls.ChartView;
 
 namespace wpf_650589_CandleStickColor
 {
@@ -19,7 +17,7 @@ namespace wpf_650589_CandleStickColor
         {
             get { return this.definingGeometry; }
         }
-        protected override System.Windows.Size MeasureOverride(System.Windows.Size availableSize)
+        protected override Size MeasureOverride(Size availableSize)
         {            
             base.MeasureOverride(availableSize);
             // Infinite space is treated as zero, so an unconstrained measure yields an empty
@@ -36,7 +34,7 @@ namespace wpf_650589_CandleStickColor
             OhlcDataPoint value = this.DataContext as OhlcDataPoint;
             // Requires the point's DataItem to be a StockData; any other item makes stock null and
             // the marker line throws.
-            StockData stock = (value as DataPoint).DataItem as StockData; //Accept Chart Object.
+            StockData stock = value.DataItem as StockData; //Accept Chart Object.
             var range = value.High - value.Low;
             
             // A flat candle (High equal to Low) would divide by zero, so the range is forced to 1.
@@ -67,7 +65,7 @@ namespace wpf_650589_CandleStickColor
 
             var topLine = new LineGeometry();
             topLine.StartPoint = new Point((int)(size.Width / 4) + 0.5, 0.5);
-            topLine.EndPoint = new Point((int)(size.Width * ((double)3 / 4)) + 0.5, 0.5);
+            topLine.EndPoint = new Point((int)(size.Width * 3 / 4) + 0.5, 0.5);
             geometry.AddGeometry(topLine);
 
             var bottomLine = new LineGeometry();
@@ -77,7 +75,7 @@ namespace wpf_650589_CandleStickColor
 
             var bottomHorizontalLine = new LineGeometry();
             bottomHorizontalLine.StartPoint = new Point((int)(size.Width / 4) + 0.5, size.Height - 0.5);//用(int)将计算得到的值取整。
-            bottomHorizontalLine.EndPoint = new Point((int)(size.Width * ((double)3 / 4)) + 0.5, size.Height - 0.5);
+            bottomHorizontalLine.EndPoint = new Point((int)(size.Width * 3 / 4) + 0.5, size.Height - 0.5);
             geometry.AddGeometry(bottomHorizontalLine);
 
             // Marker height from ParametricLine on the same scale; with Low 1.2, High 5.2, value

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Media;
-using Telerik.Charting;
 
 namespace wpf_650589_CandleStickColor
 {
